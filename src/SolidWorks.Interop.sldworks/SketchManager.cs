@@ -1,0 +1,6 @@
+namespace SolidWorks.Interop.sldworks
+{
+    public interface SketchManager
+    {
+    }
+}
