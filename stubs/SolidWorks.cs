@@ -163,9 +163,10 @@ namespace SolidWorksStandIn
 
         public Interop.CommandTabBox AddSeparator(Interop.CommandTabBox CommandTabBoxIn, int CommandID)
         {
-            Boxes.Insert(Boxes.IndexOf(CommandTabBoxIn) + 1, new CommandTabBox());
+            var box = new CommandTabBox();
+            Boxes.Insert(Boxes.IndexOf(CommandTabBoxIn) + 1, box);
             SeparatorCommandIds.Add(CommandID);
-            return Boxes[Boxes.IndexOf(CommandTabBoxIn) + 1];
+            return box;
         }
     }
 
